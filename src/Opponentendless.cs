@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Opponentendless : MonoBehaviour {
+
+	public bool crashed;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class endlessmodeControl : MonoBehaviour {
+
+	public static bool startGame;
+	public bool crash, lapcompleted;
+}

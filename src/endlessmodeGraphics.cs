@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class endlessmodeGraphics : MonoBehaviour {
+
+	public static string gameMode = "Idle";
+}
