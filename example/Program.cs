@@ -37,10 +37,11 @@ Send("Start");
 endlessmodeControl.startGame = endlessTallguyControl.startGame = true;
 for (int frame = 0; frame < 10; frame++) {
 	Time.deltaTime = 0.02f * Time.timeScale;
+	if (frame == 5)
+		wall.gameObject.SendMessage("OnCollisionEnter", new Collision { contacts = new[] { new ContactPoint() } });
 	Send("Update");
 	Time.time += Time.deltaTime;
 }
-wall.gameObject.SendMessage("OnCollisionEnter", new Collision { contacts = new[] { new ContactPoint() } });
 
 Console.WriteLine("bikes x: " + string.Join(", ", bikes.Select(bike => bike.position.x + (bike.gameObject.activeSelf ? "" : " out"))));
 var pieces = GameObject.all.Last().components.OfType<Rigidbody>();

@@ -33,6 +33,10 @@ public class DestroyIntoPieces : MonoBehaviour
 
 	void Update()
 	{
-		Destroy(gameObject, 3); 
+		if (isHit && !isdestroy)
+		{
+			isdestroy = true;
+			Destroy(gameObject, 3);
+		}
 	}
 }

@@ -33,8 +33,8 @@ public class endlessTranslate : MonoBehaviour {
 		// gate freezes the opponent that frame.
 		if (start && !playerCrashed && !lapclear && !childplayer.GetComponent<Opponentendless>().crashed && endlessmodeGraphics.gameMode=="Idle" && !childplayer.GetComponent<Animation>().IsPlaying("death"))
 		{
-			// Fixed step per frame, not scaled by Time.deltaTime, so speed follows frame rate.
-			transform.Translate(Vector3.left*0.9f);
+			// 0.9 a frame at 50 frames a second
+			transform.Translate(Vector3.left*45f*Time.deltaTime);
 		}
 	}
 
